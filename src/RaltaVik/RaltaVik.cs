@@ -13,7 +13,7 @@ namespace RaltaVik
         /// </summary>
         public void GetPlugInType(ref List<string> list)
         {
-            list.Add("RaltaVikAPI.GarsavelYouTube");
+            list.Add("RaltaVikAPI.LrdYouTube");
         }
     }
 }
