@@ -259,6 +259,9 @@ namespace RaltaVikAPI
         //                  e      : イベント
         private async void Click_Upload(object sender, RoutedEventArgs e)
         {
+            // Made before anything can fail, since Execute still runs StartCommand after a failed
+            // setup.
+            tokenSource = new CancellationTokenSource();
             try
             {
                 char[] t = { '<', '>' };
@@ -403,8 +406,6 @@ namespace RaltaVikAPI
                 timer.Tick += new EventHandler(this.Timer_tick_Progress);
                 timer.Start();
 
-                tokenSource = new CancellationTokenSource();
-
                 request.ProgressChanged += VideoInsert_ProgressChanged;
                 request.ResponseReceived += VideoInsert_RespsonseReceived;
             }
@@ -466,8 +467,8 @@ namespace RaltaVikAPI
                 try
                 {
                     // A null request means Click_Upload failed before Insert was called, for
-                    // example when sign-in gave no authenticator. The finally block still runs and
-                    // disposes tokenSource.
+                    // example when the video file could not be opened. The finally block still
+                    // runs and disposes tokenSource.
                     if(request == null)
                     {
                         return;
