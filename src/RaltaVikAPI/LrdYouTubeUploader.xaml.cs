@@ -153,9 +153,9 @@ namespace RaltaVikAPI
                 {
                     regionname = "zh-HK";
                 }
-                System.Globalization.CultureInfo info2 = new System.Globalization.CultureInfo( regionname );
-                // A neutral culture other than Chinese, such as "ja", makes this throw. That is
-                // not a WebException, so it is not caught here.
+                // Other neutral cultures, such as "ja", get their default specific culture
+                // ("ja-JP"), since RegionInfo throws for a neutral one.
+                System.Globalization.CultureInfo info2 = System.Globalization.CultureInfo.CreateSpecificCulture( regionname );
                 System.Globalization.RegionInfo region = new System.Globalization.RegionInfo(info2.LCID);
                 string regionstr = region.Name;
                 string str = info.Name;
@@ -168,11 +168,18 @@ namespace RaltaVikAPI
                     webReq.Method = "GET";
                     webReq.ContentType = "application/x-www-form-urlencoded";
                     WebResponse http_response = await webReq.GetResponseAsync();
-                    Stream responseStream    = http_response.GetResponseStream();
-                    StreamReader http_streamReader = new StreamReader(responseStream,Encoding.GetEncoding("UTF-8"));
-                    var text = http_streamReader.ReadToEnd();
-                    http_streamReader.Close();
-                    http_response.Close();
+                    string text;
+                    try
+                    {
+                        Stream responseStream    = http_response.GetResponseStream();
+                        StreamReader http_streamReader = new StreamReader(responseStream,Encoding.GetEncoding("UTF-8"));
+                        text = http_streamReader.ReadToEnd();
+                        http_streamReader.Close();
+                    }
+                    finally
+                    {
+                        http_response.Close();
+                    }
                     UploadLabel.IsEnable = true;
 
                     byte[] byteArray = Encoding.Unicode.GetBytes(text);
@@ -259,8 +266,8 @@ namespace RaltaVikAPI
         //                  e      : イベント
         private async void Click_Upload(object sender, RoutedEventArgs e)
         {
-            // Made before anything can fail, since Execute still runs StartCommand after a failed
-            // setup.
+            // Made before anything can fail, so that StartCommand has one even when Execute runs
+            // after a setup that did not finish.
             tokenSource = new CancellationTokenSource();
             try
             {
@@ -357,35 +364,37 @@ namespace RaltaVikAPI
                 stream = new FileStream(VideoName, FileMode.Open, FileAccess.Read);
                 string mimeType;
 
-                if(VideoName.Contains(".avi") || VideoName.Contains(".mpg") || VideoName.Contains(".mpeg") || VideoName.Contains(".AVI") || VideoName.Contains(".MPG") || VideoName.Contains(".MPEG"))
+                // Only the file's own extension counts, in any case.
+                string extension = Path.GetExtension(VideoName).ToLowerInvariant();
+                if(extension == ".avi" || extension == ".mpg" || extension == ".mpeg")
                 {
                     mimeType = "video/mpeg";
                 }
-                else if(VideoName.Contains(".wmv") || VideoName.Contains(".WMV"))
+                else if(extension == ".wmv")
                 {
                     mimeType = "video/x-ms-wmv";
                 }
-                else if(VideoName.Contains(".mov") || VideoName.Contains(".MOV"))
+                else if(extension == ".mov")
                 {
                     mimeType = "video/quicktime";
                 }
-                else if(VideoName.Contains(".mp4") || VideoName.Contains(".MP4"))
+                else if(extension == ".mp4")
                 {
                     mimeType = "video/mp4";
                 }
-                else if(VideoName.Contains(".swf"))
+                else if(extension == ".swf")
                 {
                     mimeType = "application/x-shockwave-flash";
                 }
-                else if(VideoName.Contains(".flv"))
+                else if(extension == ".flv")
                 {
                     mimeType = "video/x-flv";
                 }
-                else if(VideoName.Contains(".3gp") || VideoName.Contains(".3GP"))
+                else if(extension == ".3gp")
                 {
                     mimeType = "video/3gpp";
                 }
-                else if(VideoName.Contains(".mts") || VideoName.Contains(".MTS") || VideoName.Contains(".m2ts") || VideoName.Contains(".M2TS"))
+                else if(extension == ".mts" || extension == ".m2ts")
                 {
                     mimeType = "video/*";
                 }
@@ -409,12 +418,16 @@ namespace RaltaVikAPI
                 request.ProgressChanged += VideoInsert_ProgressChanged;
                 request.ResponseReceived += VideoInsert_RespsonseReceived;
             }
-            catch
+            catch(Exception ex)
             {
+                // A failed setup keeps the dialog open, as the warnings above do, so the host
+                // does not run Execute without a request.
+                var msgbox = new LrdMessageBox(Properties.Resources.RES_strError, Properties.Resources.RES_strError, ex.Message, System.Drawing.SystemIcons.Error, MessageBoxButton.OK, string.Empty, Properties.Resources.Culture);
+                msgbox.Show();
+                return;
             }
       
-            // DialogResult true closes the dialog even when the upload setup failed, because every
-            // earlier error is swallowed.
+            // DialogResult true closes the dialog once the upload is set up.
             try
             {
                 (this.Parent as Window).DialogResult = true;
@@ -433,9 +446,9 @@ namespace RaltaVikAPI
                 var file = new FileInfo(VideoName);
                 if( Upload_Started != null ) Upload_Started(file.Name);
                 // Execute blocks its caller until the upload ends. A cancel shows up as
-                // OperationCanceledException and is swallowed, so the caller only sees it through
-                // Upload_Uploadfinished.
-                StartCommand(request).Wait();
+                // OperationCanceledException, not wrapped in an AggregateException, and is
+                // swallowed, so the caller only sees it through Upload_Uploadfinished.
+                StartCommand(request).GetAwaiter().GetResult();
             }
             catch(OperationCanceledException ex)
             {
@@ -466,9 +479,9 @@ namespace RaltaVikAPI
             {
                 try
                 {
-                    // A null request means Click_Upload failed before Insert was called, for
-                    // example when the video file could not be opened. The finally block still
-                    // runs and disposes tokenSource.
+                    // A null request means Execute ran although Click_Upload did not get as far
+                    // as Insert, for example when the video file could not be opened. The finally
+                    // block still runs and disposes tokenSource.
                     if(request == null)
                     {
                         return;
@@ -512,10 +525,20 @@ namespace RaltaVikAPI
         private void Timer_tick_Progress(object sender, EventArgs e)
         {
             // This runs every 100 ms and reports the file position as bytes read, which can differ
-            // from BytesSent reported in VideoInsert_ProgressChanged. It reads stream.Position, so
-            // the timer must be stopped before the stream is nulled.
+            // from BytesSent reported in VideoInsert_ProgressChanged. A tick already queued when
+            // the upload ends finds the stream nulled or disposed by StartCommand and does nothing.
             bool cancel = false;
-            long newValue = stream.Position;
+            var current = stream;
+            if(current == null) return;
+            long newValue;
+            try
+            {
+                newValue = current.Position;
+            }
+            catch(ObjectDisposedException)
+            {
+                return;
+            }
             if( Upload_ProgressChanged != null ) Upload_ProgressChanged((ulong)newValue , 0 , ref cancel);
             if(cancel)
             {
