@@ -58,9 +58,6 @@ namespace Google.Apis.Youtube.v3.Data {
         [JsonProperty("privacyStatus")] public string PrivacyStatus { get; set; }
         [JsonProperty("embeddable")] public bool? Embeddable { get; set; }
     }
-
-    public class VideoCategorySnippet {
-    }
 }
 
 namespace Google.Apis.Youtube.v3 {

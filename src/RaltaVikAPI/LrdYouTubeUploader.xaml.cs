@@ -21,7 +21,6 @@ using Google.Apis.Authentication;
 using Google.Apis.Upload;
 using Google.Apis.Services;
 
-using L_API_NAMESPACE_L_OAUTH2 = LrdOauth2Api;
 using Properties = RaltaVik.Properties;
 using Days.Tools;
 using Days.LrdCommonControl;
@@ -41,8 +40,8 @@ namespace RaltaVikAPI
         /// parameter JSON as "ID".
         /// </summary>
         private string        presetid = string.Empty;
-        public delegate void PlugInStartCommande(object obj);
-        public PlugInStartCommande PlugInSCommand;
+        public delegate void PlugInStartCommandHandler(object obj);
+        public PlugInStartCommandHandler PlugInStartCommand;
 
         public event GetServiceInfomationHandler GetServiceInformation;
         public event SetServiceInfomationHandler SetServiceInformation;
@@ -65,10 +64,10 @@ namespace RaltaVikAPI
         #endregion
 
         /// <summary>
-        /// Catego maps category titles to category ids. Titles are keys, so only the first category
-        /// with a given title is kept.
+        /// Categories maps category titles to category ids. Titles are keys, so only the first
+        /// category with a given title is kept.
         /// </summary>
-        private Dictionary<string, string> Catego = new Dictionary<string, string>();
+        private Dictionary<string, string> Categories = new Dictionary<string, string>();
 
         // コンストラクタ
         public LrdYouTubeUploader(string id , string set , string _vname, BitmapSource _Thumbnail, string comment , string duration , string setting)
@@ -88,7 +87,6 @@ namespace RaltaVikAPI
             this.YoutubeDescription.Text   = comment;
 
             // カテゴリ選択
-            var Categories = new VideoCategorySnippet();
             dynamic itemSource = null;
             if( setting != string.Empty )
             {
@@ -131,7 +129,7 @@ namespace RaltaVikAPI
 
 
         // カテゴリのリストを取得
-        private static List<Tuple<string , String>> cateCache = new List<Tuple<string, string>>();
+        private static List<Tuple<string , String>> categoryCache = new List<Tuple<string, string>>();
         /// <summary>
         /// This is async void, so the constructor returns before the categories arrive. The upload
         /// button stays disabled until the list is filled.
@@ -161,7 +159,7 @@ namespace RaltaVikAPI
                 string str = info.Name;
 
                 UploadLabel.IsEnable = false;
-                if( cateCache.Count == 0 )
+                if( categoryCache.Count == 0 )
                 {
                     Uri url = new Uri("https://www.googleapis.com/youtube/v3/videoCategories?part=snippet&regionCode=" + regionstr + "&hl=" + str + "&key=YOUR_API_KEY");
                     HttpWebRequest webReq = (HttpWebRequest)WebRequest.Create(url);
@@ -182,17 +180,15 @@ namespace RaltaVikAPI
                     }
                     UploadLabel.IsEnable = true;
 
-                    byte[] byteArray = Encoding.Unicode.GetBytes(text);
-                    var ms = new MemoryStream(byteArray);
                     var data        = Json.Parse( text );
                     foreach( var e in data["items"] )
                     {
                         // Only assignable categories are kept, since only those can be set on an
                         // upload. Duplicate titles are skipped.
-                        if( Catego.ContainsKey( e.snippet.title ) == false && e.snippet.assignable )
+                        if( Categories.ContainsKey( e.snippet.title ) == false && e.snippet.assignable )
                         {
-                            Catego.Add( e.snippet.title , e.id );
-                            cateCache.Add(new Tuple<string, string>(e.snippet.title, e.id));
+                            Categories.Add( e.snippet.title , e.id );
+                            categoryCache.Add(new Tuple<string, string>(e.snippet.title, e.id));
                         }
                     }
                 }
@@ -200,7 +196,7 @@ namespace RaltaVikAPI
                 {
                     // The cache is only filled on a fetch that succeeds, so an empty cache causes
                     // another fetch next time.
-                    cateCache.ForEach(AddCachedCategory);
+                    categoryCache.ForEach(AddCachedCategory);
                 }
                 UploadLabel.IsEnable = true;
                 string selectcate = string.Empty;
@@ -210,12 +206,12 @@ namespace RaltaVikAPI
                     selectcate = jsonIn.category;
                 }
                 int pickeditem = 0;
-                foreach( var v in Catego )
+                foreach( var v in Categories )
                 {
-                    int Items = YoutubeCategory.Items.Add( v.Key );
+                    int index = YoutubeCategory.Items.Add( v.Key );
                     // The saved category is matched by title, so a title saved under another
                     // language selects index 0.
-                    if( v.Key == selectcate ) pickeditem = Items;
+                    if( v.Key == selectcate ) pickeditem = index;
                 }
                 if(YoutubeCategory.Items.Count != 0)
                 {
@@ -244,7 +240,7 @@ namespace RaltaVikAPI
         {
             // Dictionary.Add throws on a duplicate key, but the cache never holds duplicate titles
             // because it is filled behind the ContainsKey check.
-            Catego.Add(x.Item1, x.Item2);
+            Categories.Add(x.Item1, x.Item2);
         }
 
         // プラグイン間のデータ受け渡し
@@ -282,21 +278,21 @@ namespace RaltaVikAPI
                 }
                 if(YoutubeTitle.Text == "")
                 {
-                    var warningGif = new LrdMessageBox( Properties.Resources.RES_strWarning      , Properties.Resources.RES_strWarning_Unsetting   , Properties.Resources.RES_strWarning_Title , System.Drawing.SystemIcons.Warning , MessageBoxButton.OK , string.Empty   , Properties.Resources.Culture );
-                    warningGif.Owner = this.Parent as Window;
-                    warningGif.Show();
+                    var warningBox = new LrdMessageBox( Properties.Resources.RES_strWarning      , Properties.Resources.RES_strWarning_Unsetting   , Properties.Resources.RES_strWarning_Title , System.Drawing.SystemIcons.Warning , MessageBoxButton.OK , string.Empty   , Properties.Resources.Culture );
+                    warningBox.Owner = this.Parent as Window;
+                    warningBox.Show();
                     return;
                 }
                 if( YoutubeCategory.SelectedIndex == -1)
                 {
-                    var warningGif = new LrdMessageBox( Properties.Resources.RES_strWarning      , Properties.Resources.RES_strWarning_UnselectItem   , Properties.Resources.RES_strWarning_Category , System.Drawing.SystemIcons.Warning , MessageBoxButton.OK , string.Empty   , Properties.Resources.Culture );
-                    warningGif.Owner = this.Parent as Window;
-                    warningGif.Show();
+                    var warningBox = new LrdMessageBox( Properties.Resources.RES_strWarning      , Properties.Resources.RES_strWarning_UnselectItem   , Properties.Resources.RES_strWarning_Category , System.Drawing.SystemIcons.Warning , MessageBoxButton.OK , string.Empty   , Properties.Resources.Culture );
+                    warningBox.Owner = this.Parent as Window;
+                    warningBox.Show();
                     return;
                 }
 
                 IAuthenticator Authenticator = null;
-                var oa = new L_API_NAMESPACE_L_OAUTH2.LrdOauth2();
+                var oa = new LrdOauth2Api.LrdOauth2();
                 oa.GetServiceInfo += GetService;
                 oa.SetServiceInfo += SetService;
                 this.Loading.Begin();
@@ -328,14 +324,14 @@ namespace RaltaVikAPI
                 // The whole tag box is sent as one tag and is not split.
                 tag.Add( YoutubeTags.Text );
                 vd.Snippet.Tags           = tag;
-                if( Catego.ContainsKey(  YoutubeCategory.SelectedValue.ToString() ) ) vd.Snippet.CategoryId = Catego[YoutubeCategory.SelectedValue.ToString()];
+                if( Categories.ContainsKey(  YoutubeCategory.SelectedValue.ToString() ) ) vd.Snippet.CategoryId = Categories[YoutubeCategory.SelectedValue.ToString()];
                 vd.Status                 = new VideoStatus();
                 int privatedropdown       = this.YoutubePrivate.SelectedIndex;
 
                 if(privatedropdown == -1)
                 {
-                    var warningGif = new LrdMessageBox( Properties.Resources.RES_strWarning      , Properties.Resources.RES_strWarning_UnselectItem   , Properties.Resources.RES_strWaring_Private , System.Drawing.SystemIcons.Warning , MessageBoxButton.OK , string.Empty   , Properties.Resources.Culture );
-                    warningGif.Show();
+                    var warningBox = new LrdMessageBox( Properties.Resources.RES_strWarning      , Properties.Resources.RES_strWarning_UnselectItem   , Properties.Resources.RES_strWaring_Private , System.Drawing.SystemIcons.Warning , MessageBoxButton.OK , string.Empty   , Properties.Resources.Culture );
+                    warningBox.Show();
                     return;
                 }
                 var privacyStatus         = "private";
@@ -353,8 +349,8 @@ namespace RaltaVikAPI
                 }
                 else
                 {
-                     var warningGif = new LrdMessageBox( Properties.Resources.RES_strWarning      , Properties.Resources.RES_strWarning_UnselectItem   , Properties.Resources.RES_strWaring_Private , System.Drawing.SystemIcons.Warning , MessageBoxButton.OK , string.Empty   , Properties.Resources.Culture );
-                    warningGif.Show();
+                     var warningBox = new LrdMessageBox( Properties.Resources.RES_strWarning      , Properties.Resources.RES_strWarning_UnselectItem   , Properties.Resources.RES_strWaring_Private , System.Drawing.SystemIcons.Warning , MessageBoxButton.OK , string.Empty   , Properties.Resources.Culture );
+                    warningBox.Show();
                     return;
                 }
                 vd.Status.PrivacyStatus   = privacyStatus;
@@ -402,8 +398,8 @@ namespace RaltaVikAPI
                 {
                     mimeType = "video/*";
 
-                    var warningGif = new LrdMessageBox( Properties.Resources.RES_strWarning   , Properties.Resources.RES_v02_strFormatError     , Properties.Resources.RES_v02_strFormatErrorDesc , System.Drawing.SystemIcons.Warning , MessageBoxButton.OK   , string.Empty   , Properties.Resources.Culture );
-                    warningGif.Show();
+                    var warningBox = new LrdMessageBox( Properties.Resources.RES_strWarning   , Properties.Resources.RES_v02_strFormatError     , Properties.Resources.RES_v02_strFormatErrorDesc , System.Drawing.SystemIcons.Warning , MessageBoxButton.OK   , string.Empty   , Properties.Resources.Culture );
+                    warningBox.Show();
                 }
 
                 // Insert only builds the request. Nothing is sent until Execute runs it.
@@ -416,7 +412,7 @@ namespace RaltaVikAPI
                 timer.Start();
 
                 request.ProgressChanged += VideoInsert_ProgressChanged;
-                request.ResponseReceived += VideoInsert_RespsonseReceived;
+                request.ResponseReceived += VideoInsert_ResponseReceived;
             }
             catch(Exception ex)
             {
@@ -491,7 +487,7 @@ namespace RaltaVikAPI
                 catch(Exception e)
                 {
                     // Only these two HResult values get an error box. Any other failure just
-                    // reports an empty link through VideoInsert_RespsonseReceived(null).
+                    // reports an empty link through VideoInsert_ResponseReceived(null).
                     if(e.HResult == -2146233079 || e.HResult == -2146233088)
                     {
                         // The message box is a WPF window, so it must be built on the dispatcher
@@ -502,7 +498,7 @@ namespace RaltaVikAPI
                             msgbox.Show();
                         });
                     }
-                    VideoInsert_RespsonseReceived(null);
+                    VideoInsert_ResponseReceived(null);
                 }
                 finally
                 {
@@ -583,7 +579,7 @@ namespace RaltaVikAPI
             }
         }
         // Response Receiver
-        private void VideoInsert_RespsonseReceived(Video obj)
+        private void VideoInsert_ResponseReceived(Video obj)
         {
             // An empty string means no video was created. Otherwise the link is the watch URL plus
             // the new video's Id.
