@@ -14,22 +14,14 @@ namespace Days.LrdCommonControl {
         /// <summary>
         /// 表示テキスト
         /// </summary>
-        public string Tex {
+        public string Text {
             get { return Content as string; }
             set { Content = value; }
         }
 
-        /// <summary>
-        /// 有効/無効
-        /// </summary>
-        public bool IsEnable {
-            get { return IsEnabled; }
-            set { IsEnabled = value; }
-        }
-
         protected override void OnClick() {
             base.OnClick();
-            if (IsEnable && Clicked != null) Clicked(this, new RoutedEventArgs());
+            if (IsEnabled && Clicked != null) Clicked(this, new RoutedEventArgs());
         }
     }
 }

@@ -120,8 +120,8 @@ namespace RaltaVikAPI
             this.TagsLabel.Content        = Properties.Resources.RES_strTags      ;
             this.PrivateLabel.Content     = Properties.Resources.RES_strPrivateLable      ;
             this.CategoryLabel.Content    = Properties.Resources.RES_strCategory  ;
-            this.CancelLabel.Tex         = Properties.Resources.RES_strCancel    ;
-            this.UploadLabel.Tex         = Properties.Resources.RES_strUpload    ;
+            this.CancelLabel.Text        = Properties.Resources.RES_strCancel    ;
+            this.UploadLabel.Text        = Properties.Resources.RES_strUpload    ;
             this.rulelink.Text        = Properties.Resources.RES_strTerms    ;
             this.ruletext.Text        = Properties.Resources.RES_strTermsRule;
             
@@ -158,7 +158,7 @@ namespace RaltaVikAPI
                 string regionstr = region.Name;
                 string str = info.Name;
 
-                UploadLabel.IsEnable = false;
+                UploadLabel.IsEnabled = false;
                 if( categoryCache.Count == 0 )
                 {
                     Uri url = new Uri("https://www.googleapis.com/youtube/v3/videoCategories?part=snippet&regionCode=" + regionstr + "&hl=" + str + "&key=YOUR_API_KEY");
@@ -178,7 +178,7 @@ namespace RaltaVikAPI
                     {
                         http_response.Close();
                     }
-                    UploadLabel.IsEnable = true;
+                    UploadLabel.IsEnabled = true;
 
                     var data        = Json.Parse( text );
                     foreach( var e in data["items"] )
@@ -198,7 +198,7 @@ namespace RaltaVikAPI
                     // another fetch next time.
                     categoryCache.ForEach(AddCachedCategory);
                 }
-                UploadLabel.IsEnable = true;
+                UploadLabel.IsEnabled = true;
                 string selectcate = string.Empty;
 
                 if( jsonIn != null && jsonIn.IsDefined("category") )
@@ -227,7 +227,7 @@ namespace RaltaVikAPI
                 bError = true;
                 var parentWin = this.Parent as Window;
                 if (parentWin != null) parentWin.Close();
-                this.UploadLabel.IsEnable = false;
+                this.UploadLabel.IsEnabled = false;
             }
             catch( ApplicationException e)
             {
