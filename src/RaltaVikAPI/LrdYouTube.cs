@@ -55,8 +55,7 @@ namespace RaltaVikAPI
 
         public ImageSource GetPlugInIconSource()
         {
-            var img = new BitmapImage(new Uri("pack://application:,,,/RaltaVik;component/img/44.png"));
-            return img;
+            return new BitmapImage(new Uri("pack://application:,,,/RaltaVik;component/img/44.png"));
         }
 
         public string GetPlugInVenderName()
@@ -134,8 +133,7 @@ namespace RaltaVikAPI
 
         public string GetServiceName()
         {
-            var name = RaltaVik.Properties.Resources.RES_SETTING_SNSALBUM_strYouTube;
-            return name;
+            return RaltaVik.Properties.Resources.RES_SETTING_SNSALBUM_strYouTube;
         }
 
         public bool SetUploadFileName(object strVideoName)

@@ -229,7 +229,7 @@ namespace RaltaVikAPI
                 if (parentWin != null) parentWin.Close();
                 this.UploadLabel.IsEnabled = false;
             }
-            catch( ApplicationException e)
+            catch( ApplicationException )
             {
                 // 特にやることなし
             }
@@ -428,7 +428,7 @@ namespace RaltaVikAPI
             {
                 (this.Parent as Window).DialogResult = true;
             }
-            catch(System.InvalidOperationException ex)
+            catch(System.InvalidOperationException)
             {
             }
 
@@ -446,7 +446,7 @@ namespace RaltaVikAPI
                 // swallowed, so the caller only sees it through Upload_Uploadfinished.
                 StartCommand(request).GetAwaiter().GetResult();
             }
-            catch(OperationCanceledException ex)
+            catch(OperationCanceledException)
             {
             }
 

@@ -52,7 +52,7 @@ namespace RaltaVikAPI
             {
                 // Any value other than "true" in any case, including "1" or "yes", leaves the box
                 // unchecked.
-                ckComment.IsChecked = ((string.Compare(obj.bComment, "true", true) == 0) ? true : false);
+                ckComment.IsChecked = (string.Compare(obj.bComment, "true", true) == 0);
             }
 
             // 認証ユーザーID
